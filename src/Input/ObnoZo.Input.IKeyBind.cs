@@ -1,0 +1,6 @@
+namespace ObnoZo.Input
+{
+    public interface IKeyBind
+    {
+    }
+}
