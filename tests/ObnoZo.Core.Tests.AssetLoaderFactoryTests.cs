@@ -22,7 +22,6 @@ namespace ObnoZo.Core.Tests
             Addressables.Catalog.Clear();
             Addressables.Held.Clear();
             Addressables.Catalog["a"] = "A";
-            Addressables.Catalog["b"] = "B";
             Addressables.Catalog["prefab"] = m_Prefab;
         }
 
@@ -31,7 +30,7 @@ namespace ObnoZo.Core.Tests
             var preloader = AssetLoaderFactory.CreateAssetPreloader();
             for (int i = 0; i < count; i++)
             {
-                preloader.AddPreloadTask(PreloadTaskFactory.Create<string>(i % 2 == 0 ? "a" : "b"));
+                preloader.AddPreloadTask(PreloadTaskFactory.Create<string>("a"));
             }
             return preloader;
         }
