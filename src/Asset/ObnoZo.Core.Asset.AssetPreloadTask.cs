@@ -21,8 +21,7 @@ namespace ObnoZo.Core.Asset
         public async UniTask<IDisposable> LoadAsync(IAssetLoader assetLoader)
         {
             // No cancellation token is passed, so a preload always runs its load to the end.
-            var result = await assetLoader.LoadAssetAsync<AssetType>(m_Address);
-            return result;
+            return await assetLoader.LoadAssetAsync<AssetType>(m_Address);
         }
     }
 }
